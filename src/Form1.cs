@@ -25,8 +25,26 @@ namespace Fenvibex
         private void Form1_Load(object sender, EventArgs e)
         {
 	 Symbol.Items.Add("Code 39");
+	 Symbol.Items.Add("Code 39 Extended");
+	 Symbol.Items.Add("Code 128 Auto");
+	 Symbol.Items.Add("Code 128A");
+	 Symbol.Items.Add("Code 128B");
+	 Symbol.Items.Add("Code 128C");
+	 Symbol.Items.Add("ISBN13");
+	 Symbol.Items.Add("ISBN");
+	 Symbol.Items.Add("ISSN");
+	 Symbol.Items.Add("EAN13");
+	 Symbol.Items.Add("EAN8");
+	 Symbol.Items.Add("I2of5");
+	 Symbol.Items.Add("Modified Plessy");
 	 Symbol.Items.Add("Industrial 2 of 5");
+	 Symbol.Items.Add("ITF14");
 	 Symbol.Items.Add("POSTNET");
+	 Symbol.Items.Add("UCCEAN");
+	 Symbol.Items.Add("UPCE");
+	 Symbol.Items.Add("UPCA");
+	 Symbol.Items.Add("EXT2");
+	 Symbol.Items.Add("EXT5");
 	 Symbol.SelectedIndex = 0;
 	 BarcodeData.Text = "01234567";
 
