@@ -54,7 +54,7 @@ FontFamily [] ff=ifc.Families;
 	for (int i=0; i<ff.Length; i++)
 {
 mypath = ff[i].Name;
-	FontName.Items.Add(mypath.ToString() );
+	FontName.Items.Add(mypath);
 }
 
 int a = FontName.FindStringExact("Arial");
@@ -397,7 +397,7 @@ if (Sym == "EAN13" || Sym == "EAN8" || Sym == "UPCA" ||  Sym == "UPCE" || Sym ==
 
 
 }
-Font NewFont = new Font(MyFont,(float)Mysize);
+Font NewFont = new Font(MyFont,Mysize);
 if (Sym == "ISBN13" || Sym == "ISBN" || Sym == "ISSN")
 {
 	richTextBox1.Text = x;
@@ -636,7 +636,7 @@ checkBox1.Checked = false;
         	int a = FontSize.SelectedIndex;
         	Fsize = a + 7;
 
-Font NewFont = new Font(FName,(float)Fsize);
+Font NewFont = new Font(FName,Fsize);
 	richTextBox1.SelectionFont = NewFont;
 
         }
@@ -649,7 +649,7 @@ Font NewFont = new Font(FName,(float)Fsize);
         	int a = FontSize.SelectedIndex;
         	Fsize = a + 7;
 
-Font NewFont = new Font(FName,(float)Fsize);
+Font NewFont = new Font(FName,Fsize);
 	richTextBox1.SelectionFont = NewFont;
 
         }
@@ -666,7 +666,7 @@ Font NewFont = new Font(FName,(float)Fsize);
         	int Fsize = 0;
         	a = FontSize.SelectedIndex;
         	Fsize = a + 7;
-	Font NewFont = new Font("Arial",(float)Fsize);
+	Font NewFont = new Font("Arial",Fsize);
 	richTextBox1.SelectAll();
 	richTextBox1.SelectionFont = NewFont;
 	}else
@@ -693,7 +693,7 @@ private void UpdateUIFromRTB()
 
 	if (richTextBox1.SelectionFont != null)
 	{
-	SelFontName = richTextBox1.SelectionFont.FontFamily.Name.ToString();
+	SelFontName = richTextBox1.SelectionFont.FontFamily.Name;
 	// The size is truncated to a whole number to match the integer items in the size list.
 	SelFontSize = (int)richTextBox1.SelectionFont.Size;
 
