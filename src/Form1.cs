@@ -48,17 +48,14 @@ namespace Fenvibex
 	 Symbol.SelectedIndex = 0;
 	 BarcodeData.Text = "01234567";
 
-string mypath;
 InstalledFontCollection ifc=new InstalledFontCollection();
 FontFamily [] ff=ifc.Families;
 	for (int i=0; i<ff.Length; i++)
 {
-mypath = ff[i].Name;
-	FontName.Items.Add(mypath);
+	FontName.Items.Add(ff[i].Name);
 }
 
-int a = FontName.FindStringExact("Arial");
-FontName.SelectedIndex = a;
+FontName.SelectedIndex = FontName.FindStringExact("Arial");
 
 	int n = 1;
 	// Sizes 7 to 50 (44 items). Index and size always differ by 7, so index 19 is 26 and index 2
@@ -412,13 +409,9 @@ if (Sym == "ISBN13" || Sym == "ISBN" || Sym == "ISSN")
 	textBox1.Text = y;
 	// Setting these combos raises their change handlers, which apply name then size to the still
 	// fully selected text.
-	int p = FontName.FindStringExact(MyFont );
-	FontName.SelectedIndex = p;
+	FontName.SelectedIndex = FontName.FindStringExact(MyFont );
 
-string Size1 = Mysize.ToString();
-
-	int m1 = FontSize.FindStringExact(Size1);
-	FontSize.SelectedIndex = m1;
+	FontSize.SelectedIndex = FontSize.FindStringExact(Mysize.ToString());
 	if (ext2 != "")
 	{
 // Add-on fonts stay at 26 whatever size the main barcode uses.
@@ -632,9 +625,7 @@ checkBox1.Checked = false;
         {
         if (DoNotUpdateActualFont == 1) return ;
         	string FName = (string)FontName.SelectedItem;
-	int Fsize ;
-        	int a = FontSize.SelectedIndex;
-        	Fsize = a + 7;
+	int Fsize = FontSize.SelectedIndex + 7;
 
 Font NewFont = new Font(FName,Fsize);
 	richTextBox1.SelectionFont = NewFont;
@@ -645,9 +636,7 @@ Font NewFont = new Font(FName,Fsize);
         {
         if (DoNotUpdateActualFont == 1) return;
         	string FName = (string)FontName.SelectedItem;
-	int Fsize ;
-        	int a = FontSize.SelectedIndex;
-        	Fsize = a + 7;
+	int Fsize = FontSize.SelectedIndex + 7;
 
 Font NewFont = new Font(FName,Fsize);
 	richTextBox1.SelectionFont = NewFont;
@@ -662,10 +651,7 @@ Font NewFont = new Font(FName,Fsize);
         {
 	if (checkBox1.Checked)
 	{
-	int a = 0;
-        	int Fsize = 0;
-        	a = FontSize.SelectedIndex;
-        	Fsize = a + 7;
+        	int Fsize = FontSize.SelectedIndex + 7;
 	Font NewFont = new Font("Arial",Fsize);
 	richTextBox1.SelectAll();
 	richTextBox1.SelectionFont = NewFont;
