@@ -57,13 +57,11 @@ FontFamily [] ff=ifc.Families;
 
 FontName.SelectedIndex = FontName.FindStringExact("Arial");
 
-	int n = 1;
 	// Sizes 7 to 50 (44 items). Index and size always differ by 7, so index 19 is 26 and index 2
 	// is 9. The size handlers rely on this mapping.
 	for (int i = 0; i <= 43; i++)
 	{
-				n = 7 + i;
-	FontSize.Items.Add(n.ToString() );
+	FontSize.Items.Add((7 + i).ToString());
 	}
 	FontSize.SelectedIndex = 19;
 comboBox1.SelectedIndex=0;
